@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class TimerDoPerezagryzki : MonoBehaviour {
+
+	public float timer;
+
+	public int number;
+	public GameObject save;
+
+	void OnCollisionStay (Collision death) {
+
+		// Counts down only while touching; an exact zero restarts the count at 5 seconds.
+		if (timer > 0)
+		{
+			timer -= Time.deltaTime; //Вычитаем.
+		}
+		else
+		{
+			timer = 5;
+		}
+		if (timer < 0 && death.gameObject.name == "Player")
+		{
+			save.SetActive(true);
+			Application.LoadLevel (number);
+			GameController.ScorePlus = 0;
+		}
+
+	}
+}
