@@ -51,7 +51,7 @@ public GameObject[] hazard;
 
 	public void AddScore (int newScoreValue)
 	{
-		score += newScoreValue;
+		ScorePlus += newScoreValue;
 		UpdateScore ();
 	}
 
