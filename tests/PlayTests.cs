@@ -1,0 +1,99 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class PlayTests : SceneTest
+{
+	[Fact]
+	public void BestScoreFollowsOnlyAHigherScoreAndKWipesEveryKey()
+	{
+		PlayerPrefs.SetInt("Record", 30);
+		PlayerPrefs.SetInt("MyControl", 2);
+		GameController.ScorePlus = 20;
+		var best = Add<SaveRecord>();
+		best.ScoreText1 = best.gameObject.AddComponent<GUIText>();
+		Run(1);
+		Assert.Equal("Best Score:30", best.ScoreText1.text);
+		Assert.Equal(30, PlayerPrefs.GetInt("Record"));
+
+		GameController.ScorePlus = 40;
+		Run(1);
+		Assert.Equal("Best Score:40", best.ScoreText1.text);
+		Assert.Equal(40, PlayerPrefs.GetInt("Record"));
+
+		Input.PressKey(KeyCode.K);
+		Run(1);
+		Assert.Equal(0, PlayerPrefs.GetInt("Record"));
+		Assert.Equal(0, PlayerPrefs.GetInt("MyControl"));
+	}
+
+	[Fact]
+	public void BallRollsWithTheAxesAndStaysStillWithout()
+	{
+		var ball = Add<Moving>("Player");
+		ball.speed = 2;
+		var body = ball.gameObject.AddComponent<Rigidbody>();
+		Input.SetAxis("Horizontal", 0);
+		Input.SetAxis("Vertical", 0);
+		Run(1);
+		Near(new Vector3(0, 0, 0), body.velocity);
+		Near(new Vector3(0, 0, 0), ball.transform.position);
+
+		Input.SetAxis("Horizontal", 1);
+		Input.SetAxis("Vertical", -0.5f);
+		Run(1);
+		Input.SetAxis("Horizontal", 0);
+		Input.SetAxis("Vertical", 0);
+		Near(new Vector3(1, 0, -0.5f), body.velocity);
+		Near(new Vector3(0.5f, 0, -0.25f), ball.transform.position);
+	}
+
+	[Fact]
+	public void CamerasFollowThePlayerAndTurn()
+	{
+		var player = new GameObject("Player");
+		var follow = Add<Camer1234>();
+		follow.player = player;
+		follow.transform.position = new Vector3(0, 5, -10);
+		var look = Add<CameraControl>();
+		look.player = player;
+		look.target = new GameObject("Target").transform;
+		look.target.position = new Vector3(10, 0, 0);
+		var spin = Add<RotationCamera>();
+		Run(1);
+		var quarter = (float)Math.Sqrt(0.5);
+		Assert.Equal(new Quaternion(0, quarter, 0, quarter), look.transform.rotation);
+
+		player.transform.position = new Vector3(3, 1, 0);
+		Run(1);
+		Near(new Vector3(3, 6, -10), follow.transform.position);
+		Near(new Vector3(3, 1, 0), look.transform.position);
+		Assert.Equal(Math.Sin(0.02 * Math.PI / 180), spin.transform.rotation.y, 7);
+		Assert.Equal(1, spin.transform.rotation.w, 6);
+	}
+
+	[Fact]
+	public void SlowMotionFromHeight20Point5()
+	{
+		var slow = Add<Zamedlenie>();
+		slow.Player1 = new GameObject("Player");
+		slow.Player1.transform.position = new Vector3(0, 20.5f, 0);
+		Run(1);
+		Assert.Equal(0.5f, Time.timeScale);
+		slow.Player1.transform.position = new Vector3(0, 20.4f, 0);
+		Run(1);
+		Assert.Equal(1, Time.timeScale);
+	}
+
+	[Fact]
+	public void PlatformTiltAbove350IsSetBack()
+	{
+		var tilted = Add<Ploshadka>();
+		tilted.transform.rotation = new Quaternion(351, 0.1f, 0.2f, 0.3f);
+		var level = Add<Ploshadka>();
+		level.transform.rotation = new Quaternion(349, 0.1f, 0.2f, 0.3f);
+		Run(1);
+		Assert.Equal(new Quaternion(350, 0.1f, 0.2f, 0.3f), tilted.transform.rotation);
+		Assert.Equal(new Quaternion(349, 0.1f, 0.2f, 0.3f), level.transform.rotation);
+	}
+}
