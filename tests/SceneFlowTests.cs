@@ -1,0 +1,118 @@
+using UnityEngine;
+using Xunit;
+
+public class SceneFlowTests : SceneTest
+{
+	[Fact]
+	public void DeathZoneAndPadRestartOnlyForThePlayer()
+	{
+		var player = Add<Collider>("Player");
+		var rock = Add<Collider>("Rock");
+		var zone = Add<LoseGame>();
+		zone.number = 2;
+		zone.save = new GameObject("Save");
+		zone.save.SetActive(false);
+		var pad = Add<PodstvkaIsTriger>();
+		GameController.ScorePlus = 7;
+		zone.gameObject.SendMessage("OnTriggerStay", rock);
+		pad.gameObject.SendMessage("OnCollisionStay", new Collision(rock.gameObject));
+		Assert.Equal(-1, Application.loadedLevel);
+		Assert.False(zone.save.activeSelf);
+		Assert.Equal(7, GameController.ScorePlus);
+
+		zone.gameObject.SendMessage("OnTriggerStay", player);
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.True(zone.save.activeSelf);
+		Assert.Equal(0, GameController.ScorePlus);
+
+		GameController.ScorePlus = 7;
+		pad.gameObject.SendMessage("OnCollisionStay", new Collision(player.gameObject));
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(0, GameController.ScorePlus);
+	}
+
+	[Fact]
+	public void TimerCountsDownRestartsForThePlayerAndRewinds()
+	{
+		var pad = Add<TimerDoPerezagryzki>();
+		pad.number = 2;
+		pad.timer = 0.75f;
+		pad.save = new GameObject("Save");
+		pad.save.SetActive(false);
+		var rock = new Collision(new GameObject("Rock"));
+		Run(1);
+		GameController.ScorePlus = 7;
+		pad.gameObject.SendMessage("OnCollisionStay", rock);
+		Assert.Equal(0.25f, pad.timer);
+		pad.gameObject.SendMessage("OnCollisionStay", rock);
+		Assert.Equal(-0.25f, pad.timer);
+		Assert.Equal(-1, Application.loadedLevel);
+		Assert.False(pad.save.activeSelf);
+		Assert.Equal(7, GameController.ScorePlus);
+		pad.gameObject.SendMessage("OnCollisionStay", rock);
+		Assert.Equal(5, pad.timer);
+
+		pad.timer = 0.25f;
+		pad.gameObject.SendMessage("OnCollisionStay", new Collision(new GameObject("Player")));
+		Assert.True(pad.save.activeSelf);
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal(0, GameController.ScorePlus);
+	}
+
+	[Fact]
+	public void MenuButtonsLoadQuitAndSwitchPanels()
+	{
+		GameController.ScorePlus = 7;
+		var start = Add<NewGame>();
+		start.number = 2;
+		start.NashaloIgru();
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal(0, GameController.ScorePlus);
+
+		GameController.ScorePlus = 7;
+		var restart = Add<Restartgame>();
+		restart.number = 3;
+		restart.Restart();
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.Equal(0, GameController.ScorePlus);
+
+		Add<RestartMenu>().Restart();
+		Assert.Equal("scene1", Application.loadedLevelName);
+		Add<PauseToMainMenu>().ToMainMenu();
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Add<QuitwithGame>().QuitWithGame();
+		Assert.True(Application.quitRequested);
+
+		var options = Add<TestMenu>();
+		options.Menu = new GameObject("Menu");
+		options.Menu1 = new GameObject("Menu1");
+		options.Menu1.SetActive(false);
+		options.Option();
+		Assert.False(options.Menu.activeSelf);
+		Assert.True(options.Menu1.activeSelf);
+	}
+
+	[Fact]
+	public void PauseStopsGameTimeAndTheSecondPressResumes()
+	{
+		Waves();
+		var pause = Add<PauseIngame3>();
+		pause.menu = new GameObject("PauseMenu");
+		pause.menu.SetActive(false);
+		pause.Menu1 = new GameObject("Menu1");
+		Run(1);
+		pause.Pause();
+		Assert.True(pause.menu.activeSelf);
+		Assert.False(pause.Menu1.activeSelf);
+		Assert.Equal(0, Time.timeScale);
+		Run(10);
+		Assert.Equal(0, Copies());
+
+		pause.Pause();
+		Assert.False(pause.menu.activeSelf);
+		Assert.True(pause.Menu1.activeSelf);
+		Assert.Equal(1, Time.timeScale);
+		Run(2);
+		Assert.Equal(1, Copies());
+	}
+}
