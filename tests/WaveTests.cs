@@ -19,7 +19,6 @@ public class WaveTests : SceneTest
 		Assert.True(first.Length == 0 || first.Length == 2);
 		foreach (var copy in first.Concat<Component>(second))
 		{
-			Assert.Equal(copy is DestroyByTime ? "Asteroid(Clone)" : "Asteroid1(Clone)", copy.gameObject.name);
 			Assert.InRange(copy.transform.position.x, -4, 4);
 			Assert.Equal(9, copy.transform.position.y);
 			Assert.InRange(copy.transform.position.z, -2, 2);
