@@ -13,18 +13,15 @@ public class PlayTests : SceneTest
 		var best = Add<SaveRecord>();
 		best.ScoreText1 = best.gameObject.AddComponent<GUIText>();
 		Run(1);
-		Assert.Equal("Best Score:30", best.ScoreText1.text);
-		Assert.Equal(30, PlayerPrefs.GetInt("Record"));
+		Assert.Equal(("Best Score:30", 30), (best.ScoreText1.text, PlayerPrefs.GetInt("Record")));
 
 		GameController.ScorePlus = 40;
 		Run(1);
-		Assert.Equal("Best Score:40", best.ScoreText1.text);
-		Assert.Equal(40, PlayerPrefs.GetInt("Record"));
+		Assert.Equal(("Best Score:40", 40), (best.ScoreText1.text, PlayerPrefs.GetInt("Record")));
 
 		Input.PressKey(KeyCode.K);
 		Run(1);
-		Assert.Equal(0, PlayerPrefs.GetInt("Record"));
-		Assert.Equal(0, PlayerPrefs.GetInt("MyControl"));
+		Assert.Equal((0, 0), (PlayerPrefs.GetInt("Record"), PlayerPrefs.GetInt("MyControl")));
 	}
 
 	[Fact]
@@ -36,16 +33,13 @@ public class PlayTests : SceneTest
 		Input.SetAxis("Horizontal", 0);
 		Input.SetAxis("Vertical", 0);
 		Run(1);
-		Near(new Vector3(0, 0, 0), body.velocity);
-		Near(new Vector3(0, 0, 0), ball.transform.position);
+		Assert.Equal((new Vector3(), new Vector3()), (body.velocity, ball.transform.position));
 
 		Input.SetAxis("Horizontal", 1);
 		Input.SetAxis("Vertical", -0.5f);
 		Run(1);
-		Input.SetAxis("Horizontal", 0);
-		Input.SetAxis("Vertical", 0);
-		Near(new Vector3(1, 0, -0.5f), body.velocity);
-		Near(new Vector3(0.5f, 0, -0.25f), ball.transform.position);
+		Assert.Equal(new Vector3(1, 0, -0.5f), body.velocity);
+		Assert.Equal(new Vector3(0.5f, 0, -0.25f), ball.transform.position);
 	}
 
 	[Fact]
@@ -66,8 +60,8 @@ public class PlayTests : SceneTest
 
 		player.transform.position = new Vector3(3, 1, 0);
 		Run(1);
-		Near(new Vector3(3, 6, -10), follow.transform.position);
-		Near(new Vector3(3, 1, 0), look.transform.position);
+		Assert.Equal(new Vector3(3, 6, -10), follow.transform.position);
+		Assert.Equal(new Vector3(3, 1, 0), look.transform.position);
 		Assert.Equal(Math.Sin(0.02 * Math.PI / 180), spin.transform.rotation.y, 7);
 		Assert.Equal(1, spin.transform.rotation.w, 6);
 	}

@@ -16,19 +16,14 @@ public class SceneFlowTests : SceneTest
 		GameController.ScorePlus = 7;
 		zone.gameObject.SendMessage("OnTriggerStay", rock);
 		pad.gameObject.SendMessage("OnCollisionStay", new Collision(rock.gameObject));
-		Assert.Equal(-1, Application.loadedLevel);
-		Assert.False(zone.save.activeSelf);
-		Assert.Equal(7, GameController.ScorePlus);
+		Assert.Equal((-1, false, 7), (Application.loadedLevel, zone.save.activeSelf, GameController.ScorePlus));
 
 		zone.gameObject.SendMessage("OnTriggerStay", player);
-		Assert.Equal(2, Application.loadedLevel);
-		Assert.True(zone.save.activeSelf);
-		Assert.Equal(0, GameController.ScorePlus);
+		Assert.Equal((2, true, 0), (Application.loadedLevel, zone.save.activeSelf, GameController.ScorePlus));
 
 		GameController.ScorePlus = 7;
 		pad.gameObject.SendMessage("OnCollisionStay", new Collision(player.gameObject));
-		Assert.Equal(1, Application.loadedLevel);
-		Assert.Equal(0, GameController.ScorePlus);
+		Assert.Equal((1, 0), (Application.loadedLevel, GameController.ScorePlus));
 	}
 
 	[Fact]
@@ -46,17 +41,13 @@ public class SceneFlowTests : SceneTest
 		Assert.Equal(0.25f, pad.timer);
 		pad.gameObject.SendMessage("OnCollisionStay", rock);
 		Assert.Equal(-0.25f, pad.timer);
-		Assert.Equal(-1, Application.loadedLevel);
-		Assert.False(pad.save.activeSelf);
-		Assert.Equal(7, GameController.ScorePlus);
+		Assert.Equal((-1, false, 7), (Application.loadedLevel, pad.save.activeSelf, GameController.ScorePlus));
 		pad.gameObject.SendMessage("OnCollisionStay", rock);
 		Assert.Equal(5, pad.timer);
 
 		pad.timer = 0.25f;
 		pad.gameObject.SendMessage("OnCollisionStay", new Collision(new GameObject("Player")));
-		Assert.True(pad.save.activeSelf);
-		Assert.Equal(2, Application.loadedLevel);
-		Assert.Equal(0, GameController.ScorePlus);
+		Assert.Equal((2, true, 0), (Application.loadedLevel, pad.save.activeSelf, GameController.ScorePlus));
 	}
 
 	[Fact]
@@ -66,15 +57,13 @@ public class SceneFlowTests : SceneTest
 		var start = Add<NewGame>();
 		start.number = 2;
 		start.NashaloIgru();
-		Assert.Equal(2, Application.loadedLevel);
-		Assert.Equal(0, GameController.ScorePlus);
+		Assert.Equal((2, 0), (Application.loadedLevel, GameController.ScorePlus));
 
 		GameController.ScorePlus = 7;
 		var restart = Add<Restartgame>();
 		restart.number = 3;
 		restart.Restart();
-		Assert.Equal(3, Application.loadedLevel);
-		Assert.Equal(0, GameController.ScorePlus);
+		Assert.Equal((3, 0), (Application.loadedLevel, GameController.ScorePlus));
 
 		Add<RestartMenu>().Restart();
 		Assert.Equal("scene1", Application.loadedLevelName);
@@ -88,8 +77,7 @@ public class SceneFlowTests : SceneTest
 		options.Menu1 = new GameObject("Menu1");
 		options.Menu1.SetActive(false);
 		options.Option();
-		Assert.False(options.Menu.activeSelf);
-		Assert.True(options.Menu1.activeSelf);
+		Assert.Equal((false, true), (options.Menu.activeSelf, options.Menu1.activeSelf));
 	}
 
 	[Fact]
@@ -102,16 +90,12 @@ public class SceneFlowTests : SceneTest
 		pause.Menu1 = new GameObject("Menu1");
 		Run(1);
 		pause.Pause();
-		Assert.True(pause.menu.activeSelf);
-		Assert.False(pause.Menu1.activeSelf);
-		Assert.Equal(0, Time.timeScale);
+		Assert.Equal((true, false, 0f), (pause.menu.activeSelf, pause.Menu1.activeSelf, Time.timeScale));
 		Run(10);
 		Assert.Equal(0, Copies());
 
 		pause.Pause();
-		Assert.False(pause.menu.activeSelf);
-		Assert.True(pause.Menu1.activeSelf);
-		Assert.Equal(1, Time.timeScale);
+		Assert.Equal((false, true, 1f), (pause.menu.activeSelf, pause.Menu1.activeSelf, Time.timeScale));
 		Run(2);
 		Assert.Equal(1, Copies());
 	}

@@ -26,14 +26,7 @@ public abstract class SceneTest
 		}
 	}
 
-	protected static void Near(Vector3 expected, Vector3 actual)
-	{
-		Assert.Equal(expected.x, actual.x, 4);
-		Assert.Equal(expected.y, actual.y, 4);
-		Assert.Equal(expected.z, actual.z, 4);
-	}
-
-	// Two inactive asteroid prefabs; the first wave is due 1 s after Start, a copy every 0.5 s, each living 2 s.
+	// The first wave is due 1 s after Start, a copy every 0.5 s, each living 2 s.
 	protected static GameController Waves()
 	{
 		var first = Add<DestroyByTime>("Asteroid");

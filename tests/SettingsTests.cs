@@ -46,8 +46,7 @@ public class SettingsTests : SceneTest
 		Console.SetOut(log);
 		choice.ChangeControl();
 		Console.SetOut(console);
-		Assert.Equal(1, choice.newtext[0].color.r);
-		Assert.Equal(1, choice.newtext[1].color.b);
+		Assert.Equal((choice.newcolor[0], choice.newcolor[1]), (choice.newtext[0].color, choice.newtext[1].color));
 		Assert.Equal(2, PlayerPrefs.GetInt("MyControl"));
 		Assert.Equal("Save 2", log.ToString().Trim());
 
@@ -55,12 +54,10 @@ public class SettingsTests : SceneTest
 		panels.joystickmenu = new GameObject("JoystickPanel");
 		panels.gyroscopemenu = new GameObject("GyroscopePanel");
 		Run(1);
-		Assert.False(panels.joystickmenu.activeSelf);
-		Assert.True(panels.gyroscopemenu.activeSelf);
+		Assert.Equal((false, true), (panels.joystickmenu.activeSelf, panels.gyroscopemenu.activeSelf));
 		PlayerPrefs.DeleteAll();
 		Run(1);
-		Assert.True(panels.joystickmenu.activeSelf);
-		Assert.False(panels.gyroscopemenu.activeSelf);
+		Assert.Equal((true, false), (panels.joystickmenu.activeSelf, panels.gyroscopemenu.activeSelf));
 	}
 
 	[Fact]
