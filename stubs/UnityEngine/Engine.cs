@@ -26,7 +26,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
 			(Input.down, Input.pressed) = (Input.pressed, new HashSet<KeyCode>());
-			foreach (var b in All<MonoBehaviour>().Where(b => !b.started))
+			foreach (var b in All<MonoBehaviour>().Where(b => !b.started && Live(b)))
 			{
 				b.started = true;
 				b.Send("Start");
