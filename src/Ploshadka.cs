@@ -6,9 +6,9 @@ public class Ploshadka : MonoBehaviour {
 	void Update ()
     {
 
-		if (transform.rotation.x > 350)
+		if (transform.eulerAngles.x > 350)
 		{
-			transform.rotation = new Quaternion (350, transform.rotation.y, transform.rotation.z, transform.rotation.w);
+			transform.eulerAngles = new Vector3 (350, transform.eulerAngles.y, transform.eulerAngles.z);
 		}
 
 	}

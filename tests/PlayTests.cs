@@ -83,11 +83,13 @@ public class PlayTests : SceneTest
 	public void PlatformTiltAbove350IsSetBack()
 	{
 		var tilted = Add<Ploshadka>();
-		tilted.transform.rotation = new Quaternion(351, 0.1f, 0.2f, 0.3f);
+		tilted.transform.Rotate(new Vector3(-5, 30, 20));
 		var level = Add<Ploshadka>();
-		level.transform.rotation = new Quaternion(349, 0.1f, 0.2f, 0.3f);
+		level.transform.Rotate(new Vector3(10, 30, 20));
+		var before = level.transform.rotation;
 		Run(1);
-		Assert.Equal(new Quaternion(350, 0.1f, 0.2f, 0.3f), tilted.transform.rotation);
-		Assert.Equal(new Quaternion(349, 0.1f, 0.2f, 0.3f), level.transform.rotation);
+		var angles = tilted.transform.eulerAngles;
+		Assert.Equal((350.0, 30.0, 20.0), (Math.Round(angles.x, 2), Math.Round(angles.y, 2), Math.Round(angles.z, 2)));
+		Assert.Equal(before, level.transform.rotation);
 	}
 }

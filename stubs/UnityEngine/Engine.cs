@@ -211,9 +211,34 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Quaternion q = rotation;
+				return new Vector3(Degrees(Math.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1, 1))),
+					Degrees(Math.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y))),
+					Degrees(Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z))));
+			}
+			set
+			{
+				rotation = Euler(value);
+			}
+		}
+
 		public void Rotate(Vector3 degrees)
 		{
-			rotation = Mul(rotation, Mul(Mul(Turn(degrees.y, 0, 1, 0), Turn(degrees.x, 1, 0, 0)), Turn(degrees.z, 0, 0, 1)));
+			rotation = Mul(rotation, Euler(degrees));
+		}
+
+		static Quaternion Euler(Vector3 degrees)
+		{
+			return Mul(Mul(Turn(degrees.y, 0, 1, 0), Turn(degrees.x, 1, 0, 0)), Turn(degrees.z, 0, 0, 1));
+		}
+
+		static float Degrees(double radians)
+		{
+			return (float)((radians * 180 / Math.PI + 360) % 360);
 		}
 
 		public void LookAt(Transform target)
