@@ -9,7 +9,11 @@ public class TimerDoPerezagryzki : MonoBehaviour {
 
 	void OnCollisionStay (Collision death) {
 
-		// Counts down only while touching; an exact zero restarts the count at 5 seconds.
+		// Counts down only while the player touches; at 0 or below the count restarts at 5 seconds.
+		if (death.gameObject.name != "Player")
+		{
+			return;
+		}
 		if (timer > 0)
 		{
 			timer -= Time.deltaTime; //Вычитаем.

@@ -34,19 +34,20 @@ public class SceneFlowTests : SceneTest
 		pad.timer = 0.75f;
 		pad.save = new GameObject("Save");
 		pad.save.SetActive(false);
-		var rock = new Collision(new GameObject("Rock"));
+		var player = new Collision(new GameObject("Player"));
 		Run(1);
 		GameController.ScorePlus = 7;
-		pad.gameObject.SendMessage("OnCollisionStay", rock);
+		pad.gameObject.SendMessage("OnCollisionStay", new Collision(new GameObject("Rock")));
+		Assert.Equal(0.75f, pad.timer);
+		pad.gameObject.SendMessage("OnCollisionStay", player);
 		Assert.Equal(0.25f, pad.timer);
-		pad.gameObject.SendMessage("OnCollisionStay", rock);
-		Assert.Equal(-0.25f, pad.timer);
 		Assert.Equal((-1, false, 7), (Application.loadedLevel, pad.save.activeSelf, GameController.ScorePlus));
-		pad.gameObject.SendMessage("OnCollisionStay", rock);
+		pad.timer = 0;
+		pad.gameObject.SendMessage("OnCollisionStay", player);
 		Assert.Equal(5, pad.timer);
 
 		pad.timer = 0.25f;
-		pad.gameObject.SendMessage("OnCollisionStay", new Collision(new GameObject("Player")));
+		pad.gameObject.SendMessage("OnCollisionStay", player);
 		Assert.Equal((2, true, 0), (Application.loadedLevel, pad.save.activeSelf, GameController.ScorePlus));
 	}
 
