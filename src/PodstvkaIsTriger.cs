@@ -4,9 +4,9 @@ public class PodstvkaIsTriger : MonoBehaviour {
 
 	public GameObject Player1;
 
-	void OnCollisionStay(Collision drish6)
+	void OnCollisionStay(Collision collision)
 	{
-		if (drish6.gameObject.name == "Player")
+		if (collision.gameObject.name == "Player")
 		{
 			Application.LoadLevel (1);
 			// The static score survives scene loads, so it has to be reset here.
