@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class PadenieAsteroidov : MonoBehaviour {
 
-	void OnCollisionEnter (Collision audioplay)
+	void OnCollisionEnter (Collision collision)
 	{
 
 
 		// Matches by exact object name, so renaming these objects silences the sound.
-		if (audioplay.gameObject.name == "PLatforma" || audioplay.gameObject.name == "Player")
+		if (collision.gameObject.name == "PLatforma" || collision.gameObject.name == "Player")
 		{
 
 			/// Чтобы выполнила это скрипт на платформе и на игроке
