@@ -7,10 +7,10 @@ public class Moving : MonoBehaviour
 
     void FixedUpdate()
     {
-        float hh = Input.GetAxis("Horizontal");
-        float vv = Input.GetAxis("Vertical");
+        float moveHorizontal = Input.GetAxis("Horizontal");
+        float moveVertical = Input.GetAxis("Vertical");
 
-		var movement = new Vector3 (hh, 0, vv);
+		var movement = new Vector3 (moveHorizontal, 0, moveVertical);
 		// Axis input lies in -1..1, so force per axis is at most speed.
 		GetComponent<Rigidbody>().AddForce(speed * movement);
     }
