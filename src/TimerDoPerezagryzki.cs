@@ -22,7 +22,7 @@ public class TimerDoPerezagryzki : MonoBehaviour {
 		{
 			timer = 5;
 		}
-		if (timer < 0 && death.gameObject.name == "Player")
+		if (timer < 0)
 		{
 			save.SetActive(true);
 			Application.LoadLevel (number);
